@@ -272,5 +272,15 @@ namespace RenroDex {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(160)]
         public virtual extern bool GetVirtualEndorsementZone(out VEndorsementReferenceEdgeEnum pDocEdge, out int px, out int py, out int pcx, out int pcy);
+        
+        public virtual extern event _IRDMOPOSEvents_DataEventEventHandler DataEvent;
+        
+        public virtual extern event _IRDMOPOSEvents_DirectIOEventEventHandler DirectIOEvent;
+        
+        public virtual extern event _IRDMOPOSEvents_ErrorEventEventHandler ErrorEvent;
+        
+        public virtual extern event _IRDMOPOSEvents_OutputCompleteEventEventHandler OutputCompleteEvent;
+        
+        public virtual extern event _IRDMOPOSEvents_StatusUpdateEventEventHandler StatusUpdateEvent;
     }
 }
