@@ -40,7 +40,7 @@ namespace RenroDex {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(62)]
         [TypeLibFuncAttribute(((short)(64)))]
-        public virtual extern void SODirectIO([In()] int EventNumber, [In()] [Out()] ref int pData, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string pString);
+        public virtual extern void SODirectIO([In()] int EventNumber, [In()] [Out()] ref int pData, [MarshalAs(UnmanagedType.BStr)] ref string pString);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(63)]
@@ -84,7 +84,7 @@ namespace RenroDex {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(72)]
-        public virtual extern int DirectIO([In()] int Command, [In()] [Out()] ref int pData, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string pString);
+        public virtual extern int DirectIO([In()] int Command, [In()] [Out()] ref int pData, [MarshalAs(UnmanagedType.BStr)] ref string pString);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(73)]

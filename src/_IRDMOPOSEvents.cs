@@ -15,7 +15,7 @@ namespace RenroDex {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(2)]
-        void DirectIOEvent([In()] int EventNumber, [In()] [Out()] ref int pData, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string pString);
+        void DirectIOEvent([In()] int EventNumber, [In()] [Out()] ref int pData, [MarshalAs(UnmanagedType.BStr)] ref string pString);
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(3)]
@@ -34,7 +34,7 @@ namespace RenroDex {
     public delegate void _IRDMOPOSEvents_DataEventEventHandler([In()] int Status);
 
     [ComVisible(false)]
-    public delegate void _IRDMOPOSEvents_DirectIOEventEventHandler([In()] int EventNumber, [In()] [Out()] ref int pData, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string pString);
+    public delegate void _IRDMOPOSEvents_DirectIOEventEventHandler([In()] int EventNumber, [In()] [Out()] ref int pData, [MarshalAs(UnmanagedType.BStr)] ref string pString);
 
     [ComVisible(false)]
     public delegate void _IRDMOPOSEvents_ErrorEventEventHandler([In()] int ResultCode, [In()] int ResultCodeExtended, [In()] int ErrorLocus, [In()] [Out()] ref int pErrorResponse);
