@@ -71,7 +71,7 @@ typedef struct Entry {
 
 /* Everything that Close forgets. */
 typedef struct {
-    int open, claimed, inserting, inserted, removing, vtc, rcp, irn, zoneSet, zone[5];
+    int open, claimed, inserting, inserted, removing, vtc, rcp, irn, endorsementSet, endorsement[5];
     wc **rows;
     int nrows;
     wc *tracks[3];
@@ -789,16 +789,16 @@ static HRESULT set_HandleWarningAsError(Control *c, int warning, VARIANT_BOOL va
 static HRESULT SetVirtualEndorsementZone(Control *c, int edge, int x, int y, int cx, int cy, VARIANT_BOOL *ret)
 {
     int zone[5] = {edge, x, y, cx, cy};
-    memcpy(c->s.zone, zone, sizeof zone);
-    c->s.zoneSet = 1;
+    memcpy(c->s.endorsement, zone, sizeof zone);
+    c->s.endorsementSet = 1;
     *ret = TRUE_BOOL;
     return S_OK;
 }
 
 static HRESULT GetVirtualEndorsementZone(Control *c, int *edge, int *x, int *y, int *cx, int *cy, VARIANT_BOOL *ret)
 {
-    *edge = c->s.zone[0], *x = c->s.zone[1], *y = c->s.zone[2], *cx = c->s.zone[3], *cy = c->s.zone[4];
-    *ret = c->s.zoneSet ? TRUE_BOOL : 0;
+    *edge = c->s.endorsement[0], *x = c->s.endorsement[1], *y = c->s.endorsement[2], *cx = c->s.endorsement[3], *cy = c->s.endorsement[4];
+    *ret = c->s.endorsementSet ? TRUE_BOOL : 0;
     return S_OK;
 }
 

@@ -1,12 +1,11 @@
-using Xunit;
-
 // The document a test inserts is named by one environment variable of the process.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace RenroDex.Tests {
     using System;
     using System.IO;
     using System.Runtime.InteropServices;
+    using Xunit;
     
     
     /// <summary>
