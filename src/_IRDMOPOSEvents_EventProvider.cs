@@ -162,11 +162,6 @@ public void add_DataEvent (_IRDMOPOSEvents_DataEventEventHandler eventDelegate)
             tmpSinkHelper.m_DataEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
-        catch 
-        {
-            // Rethrows the exception unchanged; the finally block still releases the lock.
-            throw;
-        }
         finally
         {
             Monitor.Exit(this);
@@ -211,10 +206,6 @@ public void remove_DataEvent (_IRDMOPOSEvents_DataEventEventHandler eventDelegat
             }
             
         }
-        catch 
-        {
-            throw;
-        }
         finally
         {
             Monitor.Exit(this);
@@ -237,10 +228,6 @@ public void add_DirectIOEvent (_IRDMOPOSEvents_DirectIOEventEventHandler eventDe
             tmpSinkHelper.m_dwCookie = tmpCookie;
             tmpSinkHelper.m_DirectIOEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
-        }
-        catch 
-        {
-            throw;
         }
         finally
         {
@@ -281,10 +268,6 @@ public void remove_DirectIOEvent (_IRDMOPOSEvents_DirectIOEventEventHandler even
             }
             
         }
-        catch 
-        {
-            throw;
-        }
         finally
         {
             Monitor.Exit(this);
@@ -307,10 +290,6 @@ public void add_ErrorEvent (_IRDMOPOSEvents_ErrorEventEventHandler eventDelegate
             tmpSinkHelper.m_dwCookie = tmpCookie;
             tmpSinkHelper.m_ErrorEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
-        }
-        catch 
-        {
-            throw;
         }
         finally
         {
@@ -351,10 +330,6 @@ public void remove_ErrorEvent (_IRDMOPOSEvents_ErrorEventEventHandler eventDeleg
             }
             
         }
-        catch 
-        {
-            throw;
-        }
         finally
         {
             Monitor.Exit(this);
@@ -377,10 +352,6 @@ public void add_OutputCompleteEvent (_IRDMOPOSEvents_OutputCompleteEventEventHan
             tmpSinkHelper.m_dwCookie = tmpCookie;
             tmpSinkHelper.m_OutputCompleteEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
-        }
-        catch 
-        {
-            throw;
         }
         finally
         {
@@ -419,10 +390,6 @@ public void remove_OutputCompleteEvent (_IRDMOPOSEvents_OutputCompleteEventEvent
             }
             
         }
-        catch 
-        {
-            throw;
-        }
         finally
         {
             Monitor.Exit(this);
@@ -445,10 +412,6 @@ public void add_StatusUpdateEvent (_IRDMOPOSEvents_StatusUpdateEventEventHandler
             tmpSinkHelper.m_dwCookie = tmpCookie;
             tmpSinkHelper.m_StatusUpdateEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
-        }
-        catch 
-        {
-            throw;
         }
         finally
         {
@@ -486,10 +449,6 @@ public void remove_StatusUpdateEvent (_IRDMOPOSEvents_StatusUpdateEventEventHand
                 
             }
             
-        }
-        catch 
-        {
-            throw;
         }
         finally
         {
