@@ -134,10 +134,8 @@ internal sealed partial class _IRDMOPOSEvents_EventProvider : _IRDMOPOSEvents_Ev
   /// </summary>
   private void Init ()
     {
-        IConnectionPoint tmpConnectionPoint =  null;
-        Guid tmpIID = new Guid(0x23780D3F,0x2B37,0x4BF1,0x8E,0xD6,0x2E,0xB2,0x87,0x2F,0x4A,0xE3);
-        m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-        this.m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+        Guid tmpIID = typeof(_IRDMOPOSEvents).GUID;
+        m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out m_ConnectionPoint);
         m_aEventSinkHelpers =  new ArrayList();
     }
     
@@ -153,12 +151,10 @@ public void add_DataEvent (_IRDMOPOSEvents_DataEventEventHandler eventDelegate)
             if (m_ConnectionPoint == null)
                 Init();
             _IRDMOPOSEvents_SinkHelper tmpSinkHelper =  new _IRDMOPOSEvents_SinkHelper();
-            int tmpCookie =  0;
             // Advise runs before the delegate is assigned, so a notification that arrives in
             // between finds a null delegate in the sink and is dropped. If Advise throws, the sink
             // is never added to the list.
-            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-            tmpSinkHelper.m_dwCookie = tmpCookie;
+            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
             tmpSinkHelper.m_DataEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
@@ -223,9 +219,7 @@ public void add_DirectIOEvent (_IRDMOPOSEvents_DirectIOEventEventHandler eventDe
             if (m_ConnectionPoint == null)
                 Init();
             _IRDMOPOSEvents_SinkHelper tmpSinkHelper =  new _IRDMOPOSEvents_SinkHelper();
-            int tmpCookie =  0;
-            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-            tmpSinkHelper.m_dwCookie = tmpCookie;
+            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
             tmpSinkHelper.m_DirectIOEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
@@ -285,9 +279,7 @@ public void add_ErrorEvent (_IRDMOPOSEvents_ErrorEventEventHandler eventDelegate
             if (m_ConnectionPoint == null)
                 Init();
             _IRDMOPOSEvents_SinkHelper tmpSinkHelper =  new _IRDMOPOSEvents_SinkHelper();
-            int tmpCookie =  0;
-            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-            tmpSinkHelper.m_dwCookie = tmpCookie;
+            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
             tmpSinkHelper.m_ErrorEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
@@ -347,9 +339,7 @@ public void add_OutputCompleteEvent (_IRDMOPOSEvents_OutputCompleteEventEventHan
             if (m_ConnectionPoint == null)
                 Init();
             _IRDMOPOSEvents_SinkHelper tmpSinkHelper =  new _IRDMOPOSEvents_SinkHelper();
-            int tmpCookie =  0;
-            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-            tmpSinkHelper.m_dwCookie = tmpCookie;
+            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
             tmpSinkHelper.m_OutputCompleteEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
@@ -407,9 +397,7 @@ public void add_StatusUpdateEvent (_IRDMOPOSEvents_StatusUpdateEventEventHandler
             if (m_ConnectionPoint == null)
                 Init();
             _IRDMOPOSEvents_SinkHelper tmpSinkHelper =  new _IRDMOPOSEvents_SinkHelper();
-            int tmpCookie =  0;
-            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-            tmpSinkHelper.m_dwCookie = tmpCookie;
+            m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
             tmpSinkHelper.m_StatusUpdateEventDelegate = eventDelegate;
             m_aEventSinkHelpers.Add(tmpSinkHelper);
         }
